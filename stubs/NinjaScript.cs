@@ -74,6 +74,7 @@ namespace NinjaTrader.NinjaScript.Indicators
         private readonly List<Series<double>> highs = new List<Series<double>> { new Series<double>() };
         private readonly List<Series<double>> lows = new List<Series<double>> { new Series<double>() };
 
+        [XmlIgnore]
         public State State { get; private set; }
         public string Description { get; set; }
         public string Name { get; set; }
@@ -84,6 +85,7 @@ namespace NinjaTrader.NinjaScript.Indicators
         public ScaleJustification ScaleJustification { get; set; }
         public bool IsSuspendedWhileInactive { get; set; }
 
+        [XmlIgnore]
         public int BarsInProgress { get; private set; }
 
         public int CurrentBar
@@ -121,6 +123,29 @@ namespace NinjaTrader.NinjaScript.Indicators
 
         protected virtual void OnRender(ChartControl chartControl, ChartScale chartScale)
         {
+        }
+
+        /// <summary>Host call: moves the indicator to a state.</summary>
+        public void SetState(State state)
+        {
+            State = state;
+            OnStateChange();
+        }
+
+        /// <summary>Host call: adds a bar to a series, makes that series the one in progress and updates.</summary>
+        public void UpdateBar(int barsInProgress, DateTime time, double high, double low)
+        {
+            BarsInProgress = barsInProgress;
+            times[barsInProgress].Add(time);
+            highs[barsInProgress].Add(high);
+            lows[barsInProgress].Add(low);
+            OnBarUpdate();
+        }
+
+        /// <summary>Host call: renders the indicator onto RenderTarget.</summary>
+        public void Render(ChartControl chartControl, ChartScale chartScale)
+        {
+            OnRender(chartControl, chartScale);
         }
 
         protected void AddDataSeries(BarsPeriodType barsPeriodType, int barsPeriodValue)
