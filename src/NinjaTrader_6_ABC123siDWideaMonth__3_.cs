@@ -227,10 +227,7 @@ namespace NinjaTrader.NinjaScript.Indicators.ABC123
                     (chartObject as NinjaTrader.NinjaScript.DrawingTools.IDrawingTool).AttachedTo.ChartObject == this)
                 {
                     l1 = chartObject as NinjaTrader.NinjaScript.DrawingTools.HorizontalLine;
-                    // The argument is a numeric format string, so the literal text "Month" ends up
-                    // in the label only as far as .NET's custom numeric formatting passes those
-                    // letters through.
-                    SharpDX.DirectWrite.TextLayout monthLayout = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, l1.StartAnchor.Price.ToString(" Month  "), textFormat2, 400, textFormat.FontSize);
+                    SharpDX.DirectWrite.TextLayout monthLayout = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, l1.StartAnchor.Price.ToString(_priceFormat) + " Month", textFormat2, 400, textFormat.FontSize);
                     // Labels are right-aligned with different margins: 50 px for monthly, 5 px for
                     // weekly and 100 px for daily. This keeps labels apart when the levels are at
                     // similar prices. The layout height is subtracted so the text sits just above
@@ -242,7 +239,7 @@ namespace NinjaTrader.NinjaScript.Indicators.ABC123
                     (chartObject as NinjaTrader.NinjaScript.DrawingTools.IDrawingTool).AttachedTo.ChartObject == this)
                 {
                     l2 = chartObject as NinjaTrader.NinjaScript.DrawingTools.Ray;
-                    SharpDX.DirectWrite.TextLayout weekLayout = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, l2.StartAnchor.Price.ToString("Week "), textFormat2, 400, textFormat.FontSize);
+                    SharpDX.DirectWrite.TextLayout weekLayout = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, l2.StartAnchor.Price.ToString(_priceFormat) + " Week", textFormat2, 400, textFormat.FontSize);
                     Vector2 weekPosition = new Vector2(ChartPanel.W - weekLayout.Metrics.Width - 5, ChartPanel.Y + (float)l2.StartAnchor.GetPoint(chartControl, ChartPanel, chartScale, true).Y - weekLayout.Metrics.Height);
                     RenderTarget.DrawTextLayout(weekPosition, weekLayout, textDxBrush, SharpDX.Direct2D1.DrawTextOptions.NoSnap);
                 }
