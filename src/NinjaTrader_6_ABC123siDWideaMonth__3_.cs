@@ -234,6 +234,7 @@ namespace NinjaTrader.NinjaScript.Indicators.ABC123
                     // its line.
                     Vector2 monthPosition = new Vector2(ChartPanel.W - monthLayout.Metrics.Width - 50, ChartPanel.Y + (float)l1.StartAnchor.GetPoint(chartControl, ChartPanel, chartScale, true).Y - monthLayout.Metrics.Height);
                     RenderTarget.DrawTextLayout(monthPosition, monthLayout, textDxBrush, SharpDX.Direct2D1.DrawTextOptions.NoSnap);
+                    monthLayout.Dispose();
                 }
                 if (chartObject is NinjaTrader.NinjaScript.DrawingTools.Ray &&
                     (chartObject as NinjaTrader.NinjaScript.DrawingTools.IDrawingTool).AttachedTo.ChartObject == this)
@@ -242,6 +243,7 @@ namespace NinjaTrader.NinjaScript.Indicators.ABC123
                     SharpDX.DirectWrite.TextLayout weekLayout = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, l2.StartAnchor.Price.ToString(_priceFormat) + " Week", textFormat2, 400, textFormat.FontSize);
                     Vector2 weekPosition = new Vector2(ChartPanel.W - weekLayout.Metrics.Width - 5, ChartPanel.Y + (float)l2.StartAnchor.GetPoint(chartControl, ChartPanel, chartScale, true).Y - weekLayout.Metrics.Height);
                     RenderTarget.DrawTextLayout(weekPosition, weekLayout, textDxBrush, SharpDX.Direct2D1.DrawTextOptions.NoSnap);
+                    weekLayout.Dispose();
                 }
                 if (chartObject is NinjaTrader.NinjaScript.DrawingTools.Line &&
                     (chartObject as NinjaTrader.NinjaScript.DrawingTools.IDrawingTool).AttachedTo.ChartObject == this)
@@ -252,8 +254,12 @@ namespace NinjaTrader.NinjaScript.Indicators.ABC123
                     SharpDX.DirectWrite.TextLayout dayLayout = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, l3.StartAnchor.Price.ToString(_priceFormat) + "  Day", textFormat2, 400, textFormat.FontSize);
                     Vector2 dayPosition = new Vector2(ChartPanel.W - dayLayout.Metrics.Width - 100, ChartPanel.Y + (float)l3.StartAnchor.GetPoint(chartControl, ChartPanel, chartScale, true).Y - dayLayout.Metrics.Height);
                     RenderTarget.DrawTextLayout(dayPosition, dayLayout, textDxBrush, SharpDX.Direct2D1.DrawTextOptions.NoSnap);
+                    dayLayout.Dispose();
                 }
             }
+            textFormat.Dispose();
+            textFormat2.Dispose();
+            textDxBrush.Dispose();
 
         }
         #endregion
