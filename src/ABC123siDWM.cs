@@ -79,7 +79,7 @@ namespace NinjaTrader.NinjaScript.Indicators.ABC123
         DashStyleHelper eNewSessionLineStyle;
         int nNewSessionLineWidth = 1;
         #endregion
-        #region startenOn change
+        #region OnStateChange
         protected override void OnStateChange()
         {
             if (State == State.SetDefaults)
@@ -111,7 +111,7 @@ namespace NinjaTrader.NinjaScript.Indicators.ABC123
             }
         }
         #endregion
-        #region onBarUpdate
+        #region OnBarUpdate
         /// <summary>
         /// Handles four series. Month and week bars draw their levels directly. Day bars only
         /// record the high and low. Primary bars at midnight draw the recorded daily levels and the
@@ -193,7 +193,7 @@ namespace NinjaTrader.NinjaScript.Indicators.ABC123
 
         }
         #endregion
-        #region OnRender Operator
+        #region OnRender
         /// <summary>
         /// Draws a price label beside every horizontal line, ray and line attached to this
         /// indicator. Labels are chosen by drawing-tool type, not by tag, so any other tool of
@@ -264,7 +264,7 @@ namespace NinjaTrader.NinjaScript.Indicators.ABC123
         }
         #endregion
         #region Serialized features
-        #region Label Test
+        #region Line label parameters
         /// <summary>
         /// Range accepts any positive value. The value is passed straight to DirectWrite as the
         /// font size in device-independent pixels.
