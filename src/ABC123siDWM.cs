@@ -203,11 +203,6 @@ namespace NinjaTrader.NinjaScript.Indicators.ABC123
         {
             base.OnRender(chartControl, chartScale);
 
-            Vector2 panelInitialPoint = new Vector2(ChartPanel.X, ChartPanel.Y);
-            Vector2 panelEndPoint = new Vector2(ChartPanel.X + ChartPanel.W, ChartPanel.Y + ChartPanel.H);
-            System.Windows.Point panelCentralPoint = new System.Windows.Point(ChartPanel.X, ChartPanel.Y + ChartPanel.H);
-            System.Windows.Point panelCentralPoint2 = new System.Windows.Point(ChartPanel.X + ChartPanel.W, ChartPanel.Y);
-            Vector2 point = (panelInitialPoint + panelEndPoint) / 2;
             // Assumes TextBrush has been set. SetDefaults assigns LightGray, and the serialized
             // string restores it on load.
             SharpDX.Direct2D1.Brush textDxBrush = textBrush.ToDxBrush(RenderTarget);

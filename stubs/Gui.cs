@@ -128,7 +128,6 @@ namespace NinjaTrader.Gui.Chart
     /// <summary>The panel an indicator draws on, in pixels, with the objects drawn on it.</summary>
     public class ChartPanel
     {
-        public int X { get; set; }
         public int Y { get; set; }
         public int W { get; set; }
         public int H { get; set; }
