@@ -50,9 +50,9 @@ namespace NinjaTrader.NinjaScript.Indicators.ABC123
         private System.Windows.Media.Brush textBrush;
         private bool _init;
         string _priceFormat;
-        private NinjaTrader.NinjaScript.DrawingTools.HorizontalLine l1;
-        private NinjaTrader.NinjaScript.DrawingTools.Ray l2;
-        private NinjaTrader.NinjaScript.DrawingTools.Line l3;
+        private NinjaTrader.NinjaScript.DrawingTools.HorizontalLine horizontalLine;
+        private NinjaTrader.NinjaScript.DrawingTools.Ray ray;
+        private NinjaTrader.NinjaScript.DrawingTools.Line line;
 
         bool bDisplayMonthly = true;
         int nMonthsToDisplay = 5;
@@ -208,10 +208,10 @@ namespace NinjaTrader.NinjaScript.Indicators.ABC123
             SharpDX.Direct2D1.Brush textDxBrush = textBrush.ToDxBrush(RenderTarget);
 
             // The chart label font is used only for its size, which sets the layout height. The
-            // text itself is drawn with textFormat2, whose size comes from the Font Size property.
+            // text itself is drawn with labelTextFormat, whose size comes from the Font Size property.
             SimpleFont simpleFont = chartControl.Properties.LabelFont ?? new SimpleFont("Arial", 8);
-            SharpDX.DirectWrite.TextFormat textFormat = simpleFont.ToDirectWriteTextFormat();
-            SharpDX.DirectWrite.TextFormat textFormat2 = new SharpDX.DirectWrite.TextFormat(NinjaTrader.Core.Globals.DirectWriteFactory, "Century Gothic", SharpDX.DirectWrite.FontWeight.Bold, SharpDX.DirectWrite.FontStyle.Italic, fontSize);
+            SharpDX.DirectWrite.TextFormat chartLabelFormat = simpleFont.ToDirectWriteTextFormat();
+            SharpDX.DirectWrite.TextFormat labelTextFormat = new SharpDX.DirectWrite.TextFormat(NinjaTrader.Core.Globals.DirectWriteFactory, "Century Gothic", SharpDX.DirectWrite.FontWeight.Bold, SharpDX.DirectWrite.FontStyle.Italic, fontSize);
 
             foreach (NinjaTrader.Gui.NinjaScript.IChartObject chartObject in ChartPanel.ChartObjects)
             {
@@ -221,39 +221,39 @@ namespace NinjaTrader.NinjaScript.Indicators.ABC123
                 if (chartObject is NinjaTrader.NinjaScript.DrawingTools.HorizontalLine &&
                     (chartObject as NinjaTrader.NinjaScript.DrawingTools.IDrawingTool).AttachedTo.ChartObject == this)
                 {
-                    l1 = chartObject as NinjaTrader.NinjaScript.DrawingTools.HorizontalLine;
-                    SharpDX.DirectWrite.TextLayout monthLayout = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, l1.StartAnchor.Price.ToString(_priceFormat) + " Month", textFormat2, 400, textFormat.FontSize);
+                    horizontalLine = chartObject as NinjaTrader.NinjaScript.DrawingTools.HorizontalLine;
+                    SharpDX.DirectWrite.TextLayout monthLayout = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, horizontalLine.StartAnchor.Price.ToString(_priceFormat) + " Month", labelTextFormat, 400, chartLabelFormat.FontSize);
                     // Labels are right-aligned with different margins: 50 px for monthly, 5 px for
                     // weekly and 100 px for daily. This keeps labels apart when the levels are at
                     // similar prices. The layout height is subtracted so the text sits just above
                     // its line.
-                    Vector2 monthPosition = new Vector2(ChartPanel.W - monthLayout.Metrics.Width - 50, ChartPanel.Y + (float)l1.StartAnchor.GetPoint(chartControl, ChartPanel, chartScale, true).Y - monthLayout.Metrics.Height);
+                    Vector2 monthPosition = new Vector2(ChartPanel.W - monthLayout.Metrics.Width - 50, ChartPanel.Y + (float)horizontalLine.StartAnchor.GetPoint(chartControl, ChartPanel, chartScale, true).Y - monthLayout.Metrics.Height);
                     RenderTarget.DrawTextLayout(monthPosition, monthLayout, textDxBrush, SharpDX.Direct2D1.DrawTextOptions.NoSnap);
                     monthLayout.Dispose();
                 }
                 if (chartObject is NinjaTrader.NinjaScript.DrawingTools.Ray &&
                     (chartObject as NinjaTrader.NinjaScript.DrawingTools.IDrawingTool).AttachedTo.ChartObject == this)
                 {
-                    l2 = chartObject as NinjaTrader.NinjaScript.DrawingTools.Ray;
-                    SharpDX.DirectWrite.TextLayout weekLayout = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, l2.StartAnchor.Price.ToString(_priceFormat) + " Week", textFormat2, 400, textFormat.FontSize);
-                    Vector2 weekPosition = new Vector2(ChartPanel.W - weekLayout.Metrics.Width - 5, ChartPanel.Y + (float)l2.StartAnchor.GetPoint(chartControl, ChartPanel, chartScale, true).Y - weekLayout.Metrics.Height);
+                    ray = chartObject as NinjaTrader.NinjaScript.DrawingTools.Ray;
+                    SharpDX.DirectWrite.TextLayout weekLayout = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, ray.StartAnchor.Price.ToString(_priceFormat) + " Week", labelTextFormat, 400, chartLabelFormat.FontSize);
+                    Vector2 weekPosition = new Vector2(ChartPanel.W - weekLayout.Metrics.Width - 5, ChartPanel.Y + (float)ray.StartAnchor.GetPoint(chartControl, ChartPanel, chartScale, true).Y - weekLayout.Metrics.Height);
                     RenderTarget.DrawTextLayout(weekPosition, weekLayout, textDxBrush, SharpDX.Direct2D1.DrawTextOptions.NoSnap);
                     weekLayout.Dispose();
                 }
                 if (chartObject is NinjaTrader.NinjaScript.DrawingTools.Line &&
                     (chartObject as NinjaTrader.NinjaScript.DrawingTools.IDrawingTool).AttachedTo.ChartObject == this)
                 {
-                    l3 = chartObject as NinjaTrader.NinjaScript.DrawingTools.Line;
+                    line = chartObject as NinjaTrader.NinjaScript.DrawingTools.Line;
                     // When _priceFormat is null, ToString falls back to the general numeric
                     // format, and " Day" is appended as a plain suffix.
-                    SharpDX.DirectWrite.TextLayout dayLayout = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, l3.StartAnchor.Price.ToString(_priceFormat) + "  Day", textFormat2, 400, textFormat.FontSize);
-                    Vector2 dayPosition = new Vector2(ChartPanel.W - dayLayout.Metrics.Width - 100, ChartPanel.Y + (float)l3.StartAnchor.GetPoint(chartControl, ChartPanel, chartScale, true).Y - dayLayout.Metrics.Height);
+                    SharpDX.DirectWrite.TextLayout dayLayout = new SharpDX.DirectWrite.TextLayout(NinjaTrader.Core.Globals.DirectWriteFactory, line.StartAnchor.Price.ToString(_priceFormat) + "  Day", labelTextFormat, 400, chartLabelFormat.FontSize);
+                    Vector2 dayPosition = new Vector2(ChartPanel.W - dayLayout.Metrics.Width - 100, ChartPanel.Y + (float)line.StartAnchor.GetPoint(chartControl, ChartPanel, chartScale, true).Y - dayLayout.Metrics.Height);
                     RenderTarget.DrawTextLayout(dayPosition, dayLayout, textDxBrush, SharpDX.Direct2D1.DrawTextOptions.NoSnap);
                     dayLayout.Dispose();
                 }
             }
-            textFormat.Dispose();
-            textFormat2.Dispose();
+            chartLabelFormat.Dispose();
+            labelTextFormat.Dispose();
             textDxBrush.Dispose();
 
         }
