@@ -43,8 +43,8 @@ namespace NinjaTrader.NinjaScript.Indicators.ABC123
         private int nMonthCount = 11;
         private int nWeekCount = 23;
         private int nDayCount = 28;
-        private double dDCHigh;
-        private double dDCLow;
+        private double dDayHigh;
+        private double dDayLow;
         private float fontSize = 10;
         private System.Collections.ArrayList lineInfoArray = new System.Collections.ArrayList();
         private System.Windows.Media.Brush textBrush;
@@ -157,8 +157,8 @@ namespace NinjaTrader.NinjaScript.Indicators.ABC123
                 if (nDayCount > nNumberOfDailyDays) { nDayCount = 0; }
                 // The values are only stored here. Nothing is drawn until the next midnight bar on
                 // the primary series, which paints these levels.
-                dDCHigh = High[0];
-                dDCLow = Low[0];
+                dDayHigh = High[0];
+                dDayLow = Low[0];
 
                 nDayCount++;
             }
@@ -183,8 +183,8 @@ namespace NinjaTrader.NinjaScript.Indicators.ABC123
                         // days ahead. With the default of 20 and a bar at 10 Mar 00:00, it spans 9
                         // Mar to 30 Mar. Passing false keeps the anchors as times rather than bar
                         // counts.
-                        Draw.Line(this, "nDayCountHl" + nDayCount.ToString(), false, Time[0].AddDays(-1), dDCHigh, Time[0].AddDays(nDaysToDisplay), dDCHigh, eDailyHigh, eDailyLineStyle, nDailyLineWidth);
-                        Draw.Line(this, "nDayCountll" + nDayCount.ToString(), false, Time[0].AddDays(-1), dDCLow, Time[0].AddDays(nDaysToDisplay), dDCLow, eDailyLowColor, eDailyLineStyle, nDailyLineWidth);
+                        Draw.Line(this, "nDayCountHl" + nDayCount.ToString(), false, Time[0].AddDays(-1), dDayHigh, Time[0].AddDays(nDaysToDisplay), dDayHigh, eDailyHigh, eDailyLineStyle, nDailyLineWidth);
+                        Draw.Line(this, "nDayCountll" + nDayCount.ToString(), false, Time[0].AddDays(-1), dDayLow, Time[0].AddDays(nDaysToDisplay), dDayLow, eDailyLowColor, eDailyLineStyle, nDailyLineWidth);
 
 
                     }
